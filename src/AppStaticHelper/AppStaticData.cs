@@ -22,9 +22,9 @@ namespace Solredex.CC.AppStaticHelper
 
         public static byte[] DefaultAvatorImage = ReadBlankImage();
 
-        public static byte[] DefaultLogoImage = ReadBlankImage();
+        public static byte[] DefaultLogoImage = DefaultAvatorImage;
 
-        public static byte[] DefaultCardImage = ReadBlankImage();
+        public static byte[] DefaultCardImage = DefaultAvatorImage;
 
         /// <summary>
         /// The file server's base URL, from the host program's appSettings key "commonfile".
