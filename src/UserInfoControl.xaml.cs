@@ -44,17 +44,20 @@ namespace Solredex.CC.SearchContact
                 // server calls and the modal dialogs.
                 lock (AppStaticData.GroupFriendList)
                 {
+                    CarteGroup strangerGroup = null;
+                    AccountInfoModel stranger = null;
                     foreach (CarteGroup group in AppStaticData.GroupFriendList)
                     {
                         AccountInfoModel friend = group.FriedList.FirstOrDefault(m => m.AccountID == model.AccountID);
                         if (friend != null)
                         {
-                            // A match in a group with a negative GroupID is removed, and the add
-                            // goes ahead. A match in any other group counts as an existing friend
-                            // and stops the add.
+                            // A match in a group with a negative GroupID is removed once the add
+                            // succeeds, and the add goes ahead. A match in any other group counts
+                            // as an existing friend and stops the add.
                             if (group.GroupID < 0)
                             {
-                                group.FriedList.Remove(friend);
+                                strangerGroup = group;
+                                stranger = friend;
                                 break;
                             }
                             WarningWindow existsWarning = new WarningWindow();
@@ -86,6 +89,10 @@ namespace Solredex.CC.SearchContact
                         newFriend.AvatorImage = AppStaticData.DefaultAvatorImage;
                         newFriend.LogoImage = AppStaticData.DefaultLogoImage;
                         newFriend.CardImage = AppStaticData.DefaultCardImage;
+                        if (stranger != null)
+                        {
+                            strangerGroup.FriedList.Remove(stranger);
+                        }
                         // New friends always go into the first group, index 0, and that group's
                         // displayed name is then refreshed.
                         AppStaticData.GroupFriendList[0].FriedList.Add(newFriend);
@@ -106,6 +113,10 @@ namespace Solredex.CC.SearchContact
             }
             catch (Exception)
             {
+                WarningWindow errorWindow = new WarningWindow();
+                errorWindow.Owner = Application.Current.MainWindow;
+                errorWindow.SetWarningText("添加失败！");
+                errorWindow.ShowDialog();
             }
         }
     }
