@@ -4,7 +4,6 @@ using System.IO;
 using System.Net;
 using System.Windows;
 using System.Windows.Input;
-using System.Windows.Media;
 using Solredex.CC.AppStaticHelper;
 using Solredex.CC.DigitalHelper;
 using Solredex.CC.MainModel;
@@ -75,7 +74,7 @@ namespace Solredex.CC.SearchContact
             // Placeholders go in first. The card and logo downloads below replace them only if
             // they succeed.
             accountInfoModel.CardImage = AppStaticData.DefaultCardImage;
-            border_Avatar.Background = (Brush)ImageConvert.ByteToImageBrush(AppStaticData.DefaultLogoImage);
+            border_Avatar.Background = ImageConvert.ByteToImageBrush(AppStaticData.DefaultLogoImage);
 
             // Creator is copied only when the current user created this account. In every other
             // case the model keeps the Creator value it already had.
@@ -185,7 +184,7 @@ namespace Solredex.CC.SearchContact
                             state.AccountInfoModel.LogoImage = image;
                             // The avatar border shows the downloaded logo in place of the default
                             // logo set during loading.
-                            border_Avatar.Background = (Brush)ImageConvert.ByteToImageBrush(image);
+                            border_Avatar.Background = ImageConvert.ByteToImageBrush(image);
                         }
                     }
                 }
