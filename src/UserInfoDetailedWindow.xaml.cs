@@ -21,7 +21,7 @@ namespace Solredex.CC.SearchContact
         {
             InitializeComponent();
             bnt_Minimize.Click += new RoutedEventHandler(bnt_Minimize_Click);
-            bnt_Close.Click += new RoutedEventHandler(bnt_Quit_Click);
+            bnt_Close.Click += new RoutedEventHandler(bnt_Close_Click);
             this.MouseDown += new MouseButtonEventHandler(Window_MouseDown);
             // The window icon is built from the embedded logo resource, saved into a memory
             // stream.
@@ -204,7 +204,7 @@ namespace Solredex.CC.SearchContact
             }
         }
 
-        private void bnt_Quit_Click(object sender, RoutedEventArgs e)
+        private void bnt_Close_Click(object sender, RoutedEventArgs e)
         {
             Close();
         }
